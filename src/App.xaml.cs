@@ -1,5 +1,3 @@
-using Complexo.Helpers.ApiServices;
-using Complexo.Helpers.ApiServices.ModelInterfaces;
 using Complexo.Pages;
 using System;
 using Xamarin.Forms;

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace Complexo.Pages
+{
+    public class MainPage : ContentPage
+    {
+    }
+}
